@@ -1,0 +1,7 @@
+public class Constants {
+
+	public static string leaderBoardKey = "leaderboard_score";
+
+	public enum States { OnGameOver }
+	public static States currentState;
+}
