@@ -51,7 +51,7 @@ public class GameConstants : MonoBehaviour {
 		// Submits only while connected; otherwise nothing is sent or kept for later.
 		if ( GooglePlayConnection.state == GPConnectionState.STATE_CONNECTED ) {	
 
-			Singletone<GooglePlayManager>.instance.submitScore("leaderboard_score", score);
+			Singletone<GooglePlayManager>.instance.submitScore(leaderboard_key, score);
 
 		}
 	}

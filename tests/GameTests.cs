@@ -41,9 +41,10 @@ public class GameTests {
 	[Fact]
 	public void NewBestIsSavedSubmittedAndShowsAd () {
 		GooglePlayConnection.connect();
+		Constants.leaderBoardKey = "b";
 		GameOver(120, 150);
 		Assert.Equal(150, GameConstants.loadScore());
-		Assert.Equal(150, board.scores[Constants.leaderBoardKey]);
+		Assert.Equal(150, board.scores["b"]);
 		Assert.Equal(Constants.States.OnGameOver, GameObject.FindGameObjectWithTag("UI").GetComponent<AdManager>().state);
 	}
 
@@ -62,7 +63,7 @@ public class GameTests {
 	public void LeaderboardButtonSignsInThenOpens () {
 		Main(new[] { "0", "0" });
 		Assert.Equal(GPConnectionState.STATE_CONNECTED, GooglePlayConnection.state);
-		Assert.Equal(3, output.ToString().Split("Leaderboard leaderboard_score").Length);
+		Assert.Equal(3, output.ToString().Split("Leaderboard " + Constants.leaderBoardKey).Length);
 	}
 
 	[Fact]
